@@ -7,6 +7,7 @@ run() {
   for i in {1..50}; do grep -q GG out && break; sleep .2; done
   echo -n "$2" > /dev/udp/127.0.0.1/$1; sleep 1; kill $c
   [ "$(cat out)" = "$(printf '版本V2020.0504\n%s\n%s' "$3" "$4")" ] && ((++p)) || { ((++f)); cat out; }
+  rm -r "$PWD"
 }
 run 2301 'héllo 你好' GG缺省 'héllo 你好' '' 2301
 run 2235 x你 GG?? 'x???' _ascii
